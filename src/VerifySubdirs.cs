@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace WinFVC
+{
+	public partial class VerifySubdirs : Form
+	{
+		private string[] result_;
+        private CheckBox[] ca_;
+        private Config cfg_;
+
+		public VerifySubdirs(Config config)
+		{
+
+		    cfg_ = config;
+			InitializeComponent();
+			
+			ca_ = new[] {
+	         chkFVA, chkFVB, chkSFV, chkMD4, chkMD5, chkSHA1, chkSHA224,
+	         chkSHA256, chkSHA384, chkSHA512, chkRMD128, chkRMD160, chkRMD256,
+	         chkRMD320
+			};
+			var cd = new Dictionary<string, bool>();
+			foreach (var v in config.verifyPatterns) {
+			  cd[v] = true;
+			}
+			foreach (var c in ca_) {
+			  // Matched by exact checkbox text such as "*.md5"; this overrides the designer's
+			  // all-checked default, and saved patterns with no matching box are lost on OK.
+			  c.Checked = cd.ContainsKey(c.Text);
+			}
+
+		}
+
+		private void BtnOKClick(object sender, EventArgs e)
+		{
+		  var chk = new[] {
+		     chkFVA, chkFVB, chkSFV, chkMD4, chkMD5, chkSHA1, chkSHA224,
+		     chkSHA256, chkSHA384, chkSHA512, chkRMD128, chkRMD160, chkRMD256,
+		     chkRMD320
+	      };
+		  var sresult = new String[chk.Length];
+		  int i = 0;
+		  foreach (var c in chk) {
+		    if (c.Checked) {
+		       sresult[i++] = c.Text;
+		    }
+		  }
+	      result_ = new string[i];
+	      Array.Copy(sresult, result_, i);
+	      // A separate array, so the settings and the returned result never share one.
+	      cfg_.verifyPatterns = new string[i];
+	      Array.Copy(result_, cfg_.verifyPatterns, i);
+	      this.DialogResult = btnOK.DialogResult;
+	      Close();
+		}
+
+		private void BtnCancelClick(object sender, EventArgs e)
+		{
+			this.DialogResult = btnCancel.DialogResult;
+			Close();
+		}
+
+		public static string[] GetFileTypes(Config config)
+		{
+			var form = new VerifySubdirs(config);
+
+			if (form.ShowDialog() == DialogResult.OK) {
+				return form.result_;
+			}
+			// Cancel or closing the window gives null; OK with nothing ticked gives an empty
+			// array.
+			return null;
+		}
+	}
+}
