@@ -150,8 +150,9 @@ namespace WinFVC {
 		/// quote literal.
 		/// </summary>
 		static string QuoteArgument (string arg) {
-			// Arguments without space, tab or quote pass through unchanged, even if empty.
-			if (arg.IndexOfAny (new char[] { ' ', '\t', '"' }) == -1) {
+			// Arguments without space, tab or quote pass through unchanged; an empty one is quoted
+			// so that it is not lost.
+			if (arg.Length != 0 && arg.IndexOfAny (new char[] { ' ', '\t', '"' }) == -1) {
 				return arg;
 			}
 
