@@ -11,6 +11,7 @@ namespace WinFVC.Tests
 	public class ProgramTests
 	{
 		static readonly Type program = typeof(Config).Assembly.GetType("WinFVC.Program");
+		static readonly FieldInfo config = program.GetField("config", BindingFlags.NonPublic | BindingFlags.Static);
 		static readonly string exeDir = Path.GetDirectoryName(typeof(Config).Assembly.Location);
 		static readonly string settings = Path.Combine(exeDir, "WinFVC.xml");
 		string work;
@@ -26,7 +27,7 @@ namespace WinFVC.Tests
 			File.WriteAllText(Path.Combine(work, "docs", "a.txt"), "alpha\n");
 			File.WriteAllText(Path.Combine(work, "docs", "sub", "b.md"), "beta\n");
 			Environment.CurrentDirectory = work;
-			Use(Config.GetConfig());
+			config.SetValue(null, Config.GetConfig());
 		}
 
 		[TearDown]
@@ -37,13 +38,8 @@ namespace WinFVC.Tests
 			File.Delete(settings);
 		}
 
-		static void Use(Config config)
-		{
-			program.GetField("config", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, config);
-		}
-
 		static Config Current {
-			get { return (Config)program.GetField("config", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null); }
+			get { return (Config)config.GetValue(null); }
 		}
 
 		static object Call(string method, params object[] args)
