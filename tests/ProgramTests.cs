@@ -93,7 +93,7 @@ namespace WinFVC.Tests
 				}
 			};
 			timer.Start();
-			program.GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args });
+			Call("Main", new object[] { args });
 			return shown;
 		}
 
