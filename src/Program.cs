@@ -78,7 +78,7 @@ namespace WinFVC {
 									foreach (string pattern in patterns) {
 										// A folder becomes one "**\folder\pattern" argument per
 										// pattern, e.g. docs with *.md gives **\docs\*.md.
-										newArgList.Add (Path.Combine ("**", Path.Combine (relPath, pattern)));
+										newArgList.Add ("**" + Path.DirectorySeparatorChar + Path.Combine (relPath, pattern));
 									}
 								} else {
 									newArgList.Add (relPath);
@@ -125,7 +125,7 @@ namespace WinFVC {
 
 								if (dir) {
 									foreach (string pattern in patterns) {
-										newArgs.Add (Path.Combine ("**", Path.Combine (relPath, pattern)));
+										newArgs.Add ("**" + Path.DirectorySeparatorChar + Path.Combine (relPath, pattern));
 									}
 								} else {
 									newArgs.Add (relPath);

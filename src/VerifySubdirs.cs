@@ -64,10 +64,10 @@ namespace WinFVC
 
 		public static string[] GetFileTypes(Config config)
 		{
-			var form = new VerifySubdirs(config);
-
-			if (form.ShowDialog() == DialogResult.OK) {
-				return form.result_;
+			using (var form = new VerifySubdirs(config)) {
+				if (form.ShowDialog() == DialogResult.OK) {
+					return form.result_;
+				}
 			}
 			// Cancel or closing the window gives null; OK with nothing ticked gives an empty
 			// array.

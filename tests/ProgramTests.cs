@@ -125,6 +125,9 @@ namespace WinFVC.Tests
 				Preprocess(":verify-subdirs-default", "docs", "x.md5"));
 			// With files only, :verify-subdirs asks nothing either.
 			Assert.AreEqual(new[] { "-x", "x.md5" }, Preprocess(":verify-subdirs", "x.md5"));
+			// A folder given as the current directory's full path keeps the recursive prefix.
+			Assert.AreEqual(new[] { "-x", "**/" + work + "/*.sfv", "**/" + work + "/*.md5" },
+				Preprocess(":verify-subdirs-default", work));
 		}
 
 		[Test]
@@ -160,6 +163,7 @@ namespace WinFVC.Tests
 
 			Assert.AreEqual(new[] { "-a", "MD5", "-f", "MD5SUM", "-o", "checksums.md5", "-v", "-c",
 				"**/docs/*.txt", "**/docs/*.md", "x.md5" }, Preprocess(":create-hash-file-default", "docs", "x.md5"));
+			Assert.AreEqual("**/" + work + "/docs/*.md", Preprocess(":create-hash-file-default", Path.GetFullPath("docs")).Last());
 		}
 
 		[Test]
