@@ -7,7 +7,7 @@ namespace WinFVC
 	public partial class VerifySubdirs : Form
 	{
 		private string[] result_;
-        private CheckBox[] ca_;
+        private CheckBox[] checkBoxes_;
         private Config cfg_;
 
 		public VerifySubdirs(Config config)
@@ -16,39 +16,34 @@ namespace WinFVC
 		    cfg_ = config;
 			InitializeComponent();
 			
-			ca_ = new[] {
+			checkBoxes_ = new[] {
 	         chkFVA, chkFVB, chkSFV, chkMD4, chkMD5, chkSHA1, chkSHA224,
 	         chkSHA256, chkSHA384, chkSHA512, chkRMD128, chkRMD160, chkRMD256,
 	         chkRMD320
 			};
-			var cd = new Dictionary<string, bool>();
-			foreach (var v in config.verifyPatterns) {
-			  cd[v] = true;
+			var savedPatterns = new Dictionary<string, bool>();
+			foreach (var pattern in config.verifyPatterns) {
+			  savedPatterns[pattern] = true;
 			}
-			foreach (var c in ca_) {
+			foreach (var checkBox in checkBoxes_) {
 			  // Matched by exact checkbox text such as "*.md5"; this overrides the designer's
 			  // all-checked default, and saved patterns with no matching box are lost on OK.
-			  c.Checked = cd.ContainsKey(c.Text);
+			  checkBox.Checked = savedPatterns.ContainsKey(checkBox.Text);
 			}
 
 		}
 
 		private void BtnOKClick(object sender, EventArgs e)
 		{
-		  var chk = new[] {
-		     chkFVA, chkFVB, chkSFV, chkMD4, chkMD5, chkSHA1, chkSHA224,
-		     chkSHA256, chkSHA384, chkSHA512, chkRMD128, chkRMD160, chkRMD256,
-		     chkRMD320
-	      };
-		  var sresult = new String[chk.Length];
+		  var ticked = new string[checkBoxes_.Length];
 		  int i = 0;
-		  foreach (var c in chk) {
-		    if (c.Checked) {
-		       sresult[i++] = c.Text;
+		  foreach (var checkBox in checkBoxes_) {
+		    if (checkBox.Checked) {
+		       ticked[i++] = checkBox.Text;
 		    }
 		  }
 	      result_ = new string[i];
-	      Array.Copy(sresult, result_, i);
+	      Array.Copy(ticked, result_, i);
 	      // A separate array, so the settings and the returned result never share one.
 	      cfg_.verifyPatterns = new string[i];
 	      Array.Copy(result_, cfg_.verifyPatterns, i);
