@@ -88,8 +88,8 @@ namespace WinFVC
 
         public static CreateHashParams GetOptions(Config config)
         {
-            CreateHashFile f = new CreateHashFile(config);
-            if (f.ShowDialog() == DialogResult.OK)
+            CreateHashFile form = new CreateHashFile(config);
+            if (form.ShowDialog() == DialogResult.OK)
             {
                 // This is the Config's own instance, so later changes by the caller also change
                 // the stored defaults.
